@@ -1,0 +1,305 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using System.Text.RegularExpressions;
+using System.Collections;
+using System.Media;
+
+namespace RsaDemo
+{
+	public partial class RsaDemoForm : Form
+	{
+		#region ElGamal Encryption (Keys Events) 
+
+		/// <summary>
+		/// "Generate" button prepares the prime, primitive root, secret key and public key
+		/// </summary>
+		private void btnGenerate_Click(object sender, EventArgs e)
+		{		
+			try
+			{
+                Random rnd = new CryptoRandom();
+
+                int Prime = int.Parse(txtValueP.Text);
+
+                if (Prime < 16 || Prime > 1024)
+                {
+                    // if p < 16 or p > 1024 then..
+                    // Keys Generation FAILED
+                    txtMessage.Text = "Key generation failed";
+                    txtValueP.Text = string.Empty;
+                    return;
+                }
+                else
+                {
+                    ClearInputs();
+
+                    BigNumber p = BigNumber.GenPseudoPrime(Prime, 5, rnd);
+
+                    txtPrime.Text = BaseConverter.ConvertBase(10, 16, p.ToString());
+
+                    int q = p.BitCount() - 2;
+
+                    // generate primitive root
+                    BigNumber root = BigNumber.GenPseudoPrime(q, 5, rnd);
+                    txtPrimitiveRoot.Text = BaseConverter.ConvertBase(10, 16, root.ToString());
+
+                    // generate secret key
+                    BigNumber secretKey = BigNumber.GenPseudoPrime(q, 5, rnd);
+                    txtSecretKey.Text = BaseConverter.ConvertBase(10, 16, secretKey.ToString());
+
+                    // public key = root^secretKey mod p
+                    BigNumber publicKey = root.Pow(secretKey, p);
+                    txtPublicKey.Text = BaseConverter.ConvertBase(10, 16, publicKey.ToString());
+
+                    btnValueP.Text = p.BitCount().ToString();
+                    btnValueQ.Text = root.BitCount().ToString();
+                    btnValueV.Text = publicKey.BitCount().ToString();
+                    btnValueU.Text = secretKey.BitCount().ToString();
+                }
+			}
+			catch (Exception)
+			{
+				txtMessage.Text = "Key generation failed";
+			}
+		}
+
+		/// <summary>
+		/// "Encrypt" button prepares the session key k and the cipher pair (gamma, delta)
+		/// </summary>
+		private void btnEncrypt_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				txtDecrypted.Text = string.Empty;
+				txtMessage.Text = string.Empty;
+                
+				#region testing special conditions
+
+				if (!IsValidInput(txtPrime.Text))
+				{
+					txtMessage.Text = "Key generation incomplete";
+					return;
+				}
+				if (!IsProbablePrime(txtPrime.Text))
+				{
+					txtMessage.Text = "Key generation failed";
+					return;
+				}
+                if (!IsValidInput(txtPrimitiveRoot.Text))
+                {
+                    txtMessage.Text = "Key generation incomplete";
+                    return;
+                }
+				if (!IsValidInput(txtPublicKey.Text)) 
+				{
+					txtMessage.Text = "Key generation incomplete";
+					return;
+				}
+                if (!IsValidInput(txtSecretKey.Text))
+                {
+                    txtMessage.Text = "Key generation incomplete";
+                    return;
+                }
+				#endregion
+
+				BigNumber p = new BigNumber(txtPrime.Text, 16);
+				int length = p.BitCount();
+				BigNumber root = new BigNumber(txtPrimitiveRoot.Text, 16);
+				BigNumber publicKey = new BigNumber(txtPublicKey.Text, 16);
+				BigNumber secretKey = new BigNumber(txtSecretKey.Text, 16);
+				
+				BigNumber Temp = root.Pow(secretKey, p);
+
+				if (length < 16 || length > 1024)
+				{
+					txtMessage.Text = "Key generation incomplete";
+					return;
+				}
+				if (root.BitCount() >= length) 
+				{
+					txtMessage.Text = "Key generation incomplete";
+					return;
+				}
+				if(txtPublicKey.Text != BaseConverter.ConvertBase(10, 16, Temp.ToString())) 
+				{
+					txtMessage.Text = "Key generation incomplete";
+					return;
+				}
+                if (txtPlainMessage.Text.Length < 1)
+                {
+			        txtMessage.Text = "Key generation incomplete";
+			        return;
+                }
+                string text = EncodeText(txtPlainMessage.Text);
+                
+                BigNumber plain = new BigNumber(text, 16);
+                // the message must be smaller than p
+                BigNumber test = plain % p;
+
+                if (test == plain)
+                {
+                    Random rnd = new CryptoRandom();
+                    int sessionBits = p.BitCount() - 2;
+                    BigNumber sessionKey = BigNumber.GenPseudoPrime(sessionBits, 5, rnd);
+                    BigNumber cipher1 = root.Pow(sessionKey, p);
+                    BigNumber cipher2 = plain * publicKey.Pow(sessionKey, p) % p;
+
+                    txtSessionKey.Text = BaseConverter.ConvertBase(10, 16, sessionKey.ToString());
+                    txtU2.Text = BaseConverter.ConvertBase(10, 16, cipher1.ToString());
+                    txtTemp.Text = BaseConverter.ConvertBase(10, 16, cipher2.ToString());
+                }
+                else 
+                {
+                    txtMessage.Text = "Key generation incomplete";
+                    txtPlainMessage.Text = string.Empty;
+                }
+			}
+			catch (Exception)
+			{
+				txtMessage.Text = "Key generation incomplete";
+			}
+
+		}
+
+        /// <summary>
+        /// "Decrypt" button recovers the plain text from the secret key and the cipher pair (gamma, delta)
+        /// </summary>
+        private void btnDecrypt_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                #region test special conditions
+                if (!IsValidInput(txtPrime.Text))
+                {
+                    txtMessage.Text = "Key generation incomplete";
+                    return;
+                }
+                if (!IsValidInput(txtSecretKey.Text))
+                {
+                    txtMessage.Text = "Key generation incomplete";
+                    return;
+                }
+                if (!IsValidInput(txtU2.Text))
+                {
+                    txtMessage.Text = "Key generation incomplete";
+                    return;
+                }
+                if (!IsValidInput(txtTemp.Text))
+                {
+                    txtMessage.Text = "Key generation incomplete";
+                    return;
+                }
+                #endregion
+
+                txtDecrypted.Text = string.Empty;
+                txtMessage.Text = string.Empty;
+
+                BigNumber p = new BigNumber(txtPrime.Text, 16);
+                BigNumber secretKey = new BigNumber(txtSecretKey.Text, 16);
+
+                BigNumber sessionalKey = new BigNumber(txtU2.Text, 16);
+                BigNumber cipher = new BigNumber(txtTemp.Text, 16);
+
+                BigNumber exponent = p - 1 - secretKey;
+                BigNumber factor = sessionalKey.Pow(exponent, p);
+                BigNumber plain = factor * cipher % p;
+
+                string text = DecodeText(BaseConverter.ConvertBase(10, 16, plain.ToString()));
+
+                if (txtPlainMessage.Text == string.Empty)
+                {
+                    txtDecrypted.Text = text;
+                    return;
+                }
+                if (text == txtPlainMessage.Text)
+                {
+                    txtPlainMessage.Text = string.Empty;
+                    txtDecrypted.Text = text;
+                    txtMessage.Text = "Decryption succeeded";
+                    return;
+                }
+                txtDecrypted.Text = null;
+                txtMessage.Text = "Decryption failed";
+            }
+            catch (Exception)
+            {
+                txtMessage.Text = "Key generation incomplete";
+            }
+        }
+		#endregion
+
+		#region the main Calculator class
+
+        /// <summary>
+        /// checks that the text holds only hexadecimal digits
+        /// </summary>
+        public bool IsValidNumber(string text)
+        {
+            return !Regex.IsMatch(text, @"[^0-9ABCDEF]");
+        }
+        public bool IsValidInput(string value) 
+        {
+            if (value != null)
+            {
+                if (value.Length >= 1)
+                {
+                    return IsValidNumber(value);
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+        }
+            
+		// generates random strings from the alphabet
+		private static IEnumerable<string> Generate(string alphabet, int minLength, int maxLength, int count, Random randomGenerator)
+		{
+            char[] buffer = new char[maxLength];
+            int alphabetLength = alphabet.Length;
+             
+            while (count-- > 0)
+            {
+                int length = randomGenerator.Next(minLength, maxLength + 1);
+                
+                for (int i = 0; i < length; ++i)
+                    buffer[i] = alphabet[randomGenerator.Next(alphabetLength)];
+
+                yield return new string(buffer, 0, length);
+            }
+        }
+
+        public void OnNumericKeyPress(Object sender, KeyPressEventArgs e)
+        {
+            if ((Char.IsDigit(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == 8) == false)
+            {
+                e.Handled = true;
+                // beep sound
+                SystemSounds.Beep.Play();
+            }
+
+            char ch = e.KeyChar;
+            if (ch == '.')
+            {
+                var index = sender.ToString();
+                int index2ndPoint = index.IndexOf('.', 0);
+                int index2ndPoint2 = -1;
+                // a point is already there
+                if (index2ndPoint != index2ndPoint2)
+                    e.Handled = true;
+            }
+        }
+
+        private void txtValueP_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            OnNumericKeyPress(sender, e);
+        }
+		#endregion
+	}
+}

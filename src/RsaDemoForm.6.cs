@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+using System.Media;
+
+namespace RsaDemo
+{
+	public partial class RsaDemoForm : Form
+	{
+		/// <summary>
+		/// converts text to ASCII
+		/// </summary>
+		public string EncodeText(string text)
+		{
+			string result = string.Empty;			
+			foreach (char c in text)
+			{
+				var symbol = c;
+				int code = symbol;
+				result += string.Format("{0:00}", Convert.ToUInt32(code.ToString()));
+			}
+			return result;
+		}
+	}
+}
