@@ -16,7 +16,7 @@ namespace RsaDemo
 			{
 				var symbol = c;
 				int code = symbol;
-				result += string.Format("{0:00}", Convert.ToUInt32(code.ToString()));
+				result += string.Format("{0:X2}", Convert.ToUInt32(code.ToString()));
 			}
 			return result;
 		}

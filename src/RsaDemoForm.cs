@@ -51,7 +51,7 @@ namespace RsaDemo
 				// numbers below 100 are tested by trial division
 				if (p < 100)
 				{
-					int factor = SmallestFactor(int.Parse(txtPrime.Text));
+					int factor = SmallestFactor(int.Parse(p.ToString()));
 					if (factor != 0)
 					{
 						return false;

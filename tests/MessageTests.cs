@@ -1,0 +1,62 @@
+using System.Numerics;
+using Xunit;
+
+namespace RsaDemo.Tests
+{
+	public class MessageTests : WindowTest
+	{
+		[Fact]
+		public void RandomTextFillsHalfThePrimesDigits()
+		{
+			Generate(64);
+			Click("btnOriginalText");
+			Assert.Matches("^[A-Z]{8}$", this["txtPlainMessage"]);
+			Click("btnClear");
+			Click("btnOriginalText");
+			Assert.Equal("Key generation incomplete", this["txtMessage"]);
+		}
+
+		[Fact]
+		public void EncryptMakesSessionKeyAndCipherPair()
+		{
+			Generate(64);
+			this["txtPlainMessage"] = "HELLO";
+			Click("btnEncrypt");
+			Assert.Equal("", this["txtMessage"]);
+			Assert.NotEqual("", this["txtTemp"]);
+			Assert.Equal(Hex(this["txtU2"]), BigInteger.ModPow(Hex(this["txtPrimitiveRoot"]), Hex(this["txtSessionKey"]), Hex(this["txtPrime"])));
+			this["txtPlainMessage"] = "";
+			Click("btnEncrypt");
+			Assert.Equal("Key generation incomplete", this["txtMessage"]);
+		}
+
+		[Fact]
+		public void DecryptGivesTheMessageBack()
+		{
+			Generate(64);
+			this["txtPlainMessage"] = "HELLO";
+			Click("btnEncrypt");
+			Click("btnDecrypt");
+			Assert.Equal("Decryption succeeded", this["txtMessage"]);
+			Assert.Equal("HELLO", this["txtDecrypted"]);
+			Assert.Equal("", this["txtPlainMessage"]);
+			Click("btnDecrypt");
+			Assert.Equal("", this["txtMessage"]);
+			Assert.Equal("HELLO", this["txtDecrypted"]);
+			Click("btnClearU2");
+			Click("btnDecrypt");
+			Assert.Equal("Key generation incomplete", this["txtMessage"]);
+		}
+
+		[Fact]
+		public void SmallPrimesAreTestedByTheirValue()
+		{
+			this["txtPrime"] = "25";
+			Click("btnValueP");
+			Assert.Equal("6", this["btnValueP"]);
+			this["txtPrime"] = "37";
+			Click("btnValueP");
+			Assert.Equal("Key generation failed", this["txtMessage"]);
+		}
+	}
+}
