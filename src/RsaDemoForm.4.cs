@@ -35,7 +35,7 @@ namespace RsaDemo
             char ch = e.KeyChar;
             if (ch == '.')
             {
-                var index = sender.ToString();
+                var index = ((Control)sender).Text;
                 int index2ndPoint = index.IndexOf('.', 0);
                 int index2ndPoint2 = -1;
                 // a point is already there

@@ -34,8 +34,8 @@ namespace RsaDemo
 					return 1;
 				}
 			}
-			// returns 0, n is a prime
-			return 0;
+			// returns 0, n is a prime; 0 and 1 are not
+			return n < 2 ? 1 : 0;
 		}
 
 		/// <summary>

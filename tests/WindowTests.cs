@@ -66,6 +66,9 @@ namespace RsaDemo.Tests
 			this["txtPrime"] = "ABCD";
 			this["txtPlainMessage"] = "A";
 			Assert.False(Refused("txtPlainMessage", 'B'));
+			Assert.False(Refused("txtPlainMessage", '.'));
+			this["txtPlainMessage"] = "A.";
+			Assert.True(Refused("txtPlainMessage", '.'));
 			this["txtPlainMessage"] = "AB";
 			Assert.True(Refused("txtPlainMessage", 'C'));
 		}
