@@ -25,7 +25,7 @@ namespace RsaDemo
 		private System.Windows.Forms.Label lblPrimitiveRoot;
 		private System.Windows.Forms.TextBox txtPrime;
 		private System.Windows.Forms.Label lblPrime;
-		private System.Windows.Forms.TextBox txtValueP;
+		private System.Windows.Forms.TextBox txtBitLength;
 		private System.Windows.Forms.GroupBox bxEncrypted;
 		private System.Windows.Forms.TextBox txtTemp;
 		private System.Windows.Forms.Label lblDelta;
@@ -50,7 +50,7 @@ namespace RsaDemo
         private Button btnClearSessionKey;
         private Button btnClearDecrypted;
         private Button btnClearPlain;
-        private Label lblValueP;
+        private Label lblBitLength;
 		private System.Windows.Forms.TextBox txtMessage;
 		private System.Windows.Forms.Button btnEncrypt;	
 		private System.Windows.Forms.Button btnDecrypt;
@@ -77,11 +77,11 @@ namespace RsaDemo
 			this.btnPrimitiveRoot = new System.Windows.Forms.Button();
 			this.btnNewKeys = new System.Windows.Forms.Button();
 			this.btnPublicKey = new System.Windows.Forms.Button();
-			this.lblValueP = new System.Windows.Forms.Label();
+			this.lblBitLength = new System.Windows.Forms.Label();
 			this.btnClearSecretKey = new System.Windows.Forms.Button();
 			this.btnClearPublicKey = new System.Windows.Forms.Button();
 			this.btnClearPrimitiveRoot = new System.Windows.Forms.Button();
-			this.txtValueP = new System.Windows.Forms.TextBox();
+			this.txtBitLength = new System.Windows.Forms.TextBox();
 			this.btnClearP = new System.Windows.Forms.Button();
 			this.txtSecretKey = new System.Windows.Forms.TextBox();
 			this.lblSecretKey = new System.Windows.Forms.Label();
@@ -133,11 +133,11 @@ namespace RsaDemo
 			this.gbxKeys.Controls.Add(this.btnPrimitiveRoot);
 			this.gbxKeys.Controls.Add(this.btnNewKeys);
 			this.gbxKeys.Controls.Add(this.btnPublicKey);
-			this.gbxKeys.Controls.Add(this.lblValueP);
+			this.gbxKeys.Controls.Add(this.lblBitLength);
 			this.gbxKeys.Controls.Add(this.btnClearSecretKey);
 			this.gbxKeys.Controls.Add(this.btnClearPublicKey);
 			this.gbxKeys.Controls.Add(this.btnClearPrimitiveRoot);
-			this.gbxKeys.Controls.Add(this.txtValueP);
+			this.gbxKeys.Controls.Add(this.txtBitLength);
 			this.gbxKeys.Controls.Add(this.btnClearP);
 			this.gbxKeys.Controls.Add(this.txtSecretKey);
 			this.gbxKeys.Controls.Add(this.lblSecretKey);
@@ -228,15 +228,15 @@ namespace RsaDemo
 			this.btnPublicKey.UseVisualStyleBackColor = true;
 			this.btnPublicKey.Click += new System.EventHandler(this.btnPublicKey_Click);
 			// 
-			// lblValueP
+			// lblBitLength
 			// 
-			this.lblValueP.AutoSize = true;
-			this.lblValueP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblValueP.Location = new System.Drawing.Point(15, 27);
-			this.lblValueP.Name = "lblValueP";
-			this.lblValueP.Size = new System.Drawing.Size(53, 13);
-			this.lblValueP.TabIndex = 22;
-			this.lblValueP.Text = "Bit length";
+			this.lblBitLength.AutoSize = true;
+			this.lblBitLength.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblBitLength.Location = new System.Drawing.Point(15, 27);
+			this.lblBitLength.Name = "lblBitLength";
+			this.lblBitLength.Size = new System.Drawing.Size(53, 13);
+			this.lblBitLength.TabIndex = 22;
+			this.lblBitLength.Text = "Bit length";
 			// 
 			// btnClearSecretKey
 			// 
@@ -268,15 +268,15 @@ namespace RsaDemo
 			this.btnClearPrimitiveRoot.UseVisualStyleBackColor = true;
 			this.btnClearPrimitiveRoot.Click += new System.EventHandler(this.btnClearPrimitiveRoot_Click);
 			// 
-			// txtValueP
+			// txtBitLength
 			// 
-			this.txtValueP.Location = new System.Drawing.Point(99, 24);
-			this.txtValueP.Name = "txtValueP";
-			this.txtValueP.Size = new System.Drawing.Size(105, 20);
-			this.txtValueP.TabIndex = 9;
-			this.txtValueP.Text = "";
-			this.txtValueP.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-			this.txtValueP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtValueP_KeyPress);
+			this.txtBitLength.Location = new System.Drawing.Point(99, 24);
+			this.txtBitLength.Name = "txtBitLength";
+			this.txtBitLength.Size = new System.Drawing.Size(105, 20);
+			this.txtBitLength.TabIndex = 9;
+			this.txtBitLength.Text = "";
+			this.txtBitLength.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+			this.txtBitLength.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtBitLength_KeyPress);
 			// 
 			// btnClearP
 			// 

@@ -21,14 +21,14 @@ namespace RsaDemo
 			{
                 Random rnd = new CryptoRandom();
 
-                int Prime = int.Parse(txtValueP.Text);
+                int Prime = int.Parse(txtBitLength.Text);
 
                 if (Prime < 16 || Prime > 1024)
                 {
                     // if p < 16 or p > 1024 then..
                     // Keys Generation FAILED
                     txtMessage.Text = "Key generation failed";
-                    txtValueP.Text = string.Empty;
+                    txtBitLength.Text = string.Empty;
                     return;
                 }
                 else
@@ -296,7 +296,7 @@ namespace RsaDemo
             }
         }
 
-        private void txtValueP_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtBitLength_KeyPress(object sender, KeyPressEventArgs e)
         {
             OnNumericKeyPress(sender, e);
         }

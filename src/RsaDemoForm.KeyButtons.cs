@@ -113,11 +113,11 @@ namespace RsaDemo
             try
             {
                 Random Rnd = new CryptoRandom();
-                int bits = int.Parse(txtValueP.Text);
+                int bits = int.Parse(txtBitLength.Text);
                 if (bits < 16 || bits > 1024)
                 {
                     txtMessage.Text = "Key generation failed";
-                    txtValueP.Text = string.Empty;
+                    txtBitLength.Text = string.Empty;
                     return;
                 }
                 if (!IsValidInput(txtPrime.Text))

@@ -14,7 +14,7 @@ namespace RsaDemo.Tests
 			Assert.Equal(Hex(this["txtPublicKey"]), BigInteger.ModPow(Hex(this["txtPrimitiveRoot"]), Hex(this["txtSecretKey"]), Hex(this["txtPrime"])));
 			Generate(8);
 			Assert.Equal("Key generation failed", this["txtMessage"]);
-			Assert.Equal("", this["txtValueP"]);
+			Assert.Equal("", this["txtBitLength"]);
 		}
 
 		[Fact]

@@ -45,7 +45,7 @@ namespace RsaDemo.Tests
 
 		protected void Generate(int bits)
 		{
-			this["txtValueP"] = bits.ToString();
+			this["txtBitLength"] = bits.ToString();
 			Click("btnGenerate");
 		}
 

@@ -61,8 +61,8 @@ namespace RsaDemo.Tests
 		[Fact]
 		public void TypingTakesOnlyWhatFits()
 		{
-			Assert.True(Refused("txtValueP", 'a'));
-			Assert.False(Refused("txtValueP", '5'));
+			Assert.True(Refused("txtBitLength", 'a'));
+			Assert.False(Refused("txtBitLength", '5'));
 			this["txtPrime"] = "ABCD";
 			this["txtPlainMessage"] = "A";
 			Assert.False(Refused("txtPlainMessage", 'B'));
