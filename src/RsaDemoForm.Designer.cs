@@ -60,20 +60,20 @@ namespace RsaDemo
 		private System.Windows.Forms.Button btnOriginalText;
         private Button btnPrimitiveRoot;
         private Button btnNewKeys;
-        private Button btnValueU;
-        private Button btnValueV;
-        private Button btnValueQ;
-        private Button btnValueP;
+        private Button btnSecretKeyBits;
+        private Button btnPublicKeyBits;
+        private Button btnPrimitiveRootBits;
+        private Button btnPrimeBits;
 
 		#region designer code
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RsaDemoForm));
 			this.gbxKeys = new System.Windows.Forms.GroupBox();
-			this.btnValueU = new System.Windows.Forms.Button();
-			this.btnValueV = new System.Windows.Forms.Button();
-			this.btnValueQ = new System.Windows.Forms.Button();
-			this.btnValueP = new System.Windows.Forms.Button();
+			this.btnSecretKeyBits = new System.Windows.Forms.Button();
+			this.btnPublicKeyBits = new System.Windows.Forms.Button();
+			this.btnPrimitiveRootBits = new System.Windows.Forms.Button();
+			this.btnPrimeBits = new System.Windows.Forms.Button();
 			this.btnPrimitiveRoot = new System.Windows.Forms.Button();
 			this.btnNewKeys = new System.Windows.Forms.Button();
 			this.btnPublicKey = new System.Windows.Forms.Button();
@@ -126,10 +126,10 @@ namespace RsaDemo
 			// 
 			// gbxKeys
 			// 
-			this.gbxKeys.Controls.Add(this.btnValueU);
-			this.gbxKeys.Controls.Add(this.btnValueV);
-			this.gbxKeys.Controls.Add(this.btnValueQ);
-			this.gbxKeys.Controls.Add(this.btnValueP);
+			this.gbxKeys.Controls.Add(this.btnSecretKeyBits);
+			this.gbxKeys.Controls.Add(this.btnPublicKeyBits);
+			this.gbxKeys.Controls.Add(this.btnPrimitiveRootBits);
+			this.gbxKeys.Controls.Add(this.btnPrimeBits);
 			this.gbxKeys.Controls.Add(this.btnPrimitiveRoot);
 			this.gbxKeys.Controls.Add(this.btnNewKeys);
 			this.gbxKeys.Controls.Add(this.btnPublicKey);
@@ -154,49 +154,49 @@ namespace RsaDemo
 			this.gbxKeys.TabStop = false;
 			this.gbxKeys.Text = "Keys";
 			// 
-			// btnValueU
+			// btnSecretKeyBits
 			// 
-			this.btnValueU.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnValueU.Location = new System.Drawing.Point(671, 128);
-			this.btnValueU.Name = "btnValueU";
-			this.btnValueU.Size = new System.Drawing.Size(42, 20);
-			this.btnValueU.TabIndex = 38;
-			this.btnValueU.Text = "0";
-			this.btnValueU.UseVisualStyleBackColor = true;
-			this.btnValueU.Click += new System.EventHandler(this.btnValueU_Click);
+			this.btnSecretKeyBits.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.btnSecretKeyBits.Location = new System.Drawing.Point(671, 128);
+			this.btnSecretKeyBits.Name = "btnSecretKeyBits";
+			this.btnSecretKeyBits.Size = new System.Drawing.Size(42, 20);
+			this.btnSecretKeyBits.TabIndex = 38;
+			this.btnSecretKeyBits.Text = "0";
+			this.btnSecretKeyBits.UseVisualStyleBackColor = true;
+			this.btnSecretKeyBits.Click += new System.EventHandler(this.btnSecretKeyBits_Click);
 			// 
-			// btnValueV
+			// btnPublicKeyBits
 			// 
-			this.btnValueV.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnValueV.Location = new System.Drawing.Point(671, 102);
-			this.btnValueV.Name = "btnValueV";
-			this.btnValueV.Size = new System.Drawing.Size(42, 20);
-			this.btnValueV.TabIndex = 37;
-			this.btnValueV.Text = "0";
-			this.btnValueV.UseVisualStyleBackColor = true;
-			this.btnValueV.Click += new System.EventHandler(this.btnValueV_Click);
+			this.btnPublicKeyBits.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.btnPublicKeyBits.Location = new System.Drawing.Point(671, 102);
+			this.btnPublicKeyBits.Name = "btnPublicKeyBits";
+			this.btnPublicKeyBits.Size = new System.Drawing.Size(42, 20);
+			this.btnPublicKeyBits.TabIndex = 37;
+			this.btnPublicKeyBits.Text = "0";
+			this.btnPublicKeyBits.UseVisualStyleBackColor = true;
+			this.btnPublicKeyBits.Click += new System.EventHandler(this.btnPublicKeyBits_Click);
 			// 
-			// btnValueQ
+			// btnPrimitiveRootBits
 			// 
-			this.btnValueQ.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnValueQ.Location = new System.Drawing.Point(671, 76);
-			this.btnValueQ.Name = "btnValueQ";
-			this.btnValueQ.Size = new System.Drawing.Size(42, 20);
-			this.btnValueQ.TabIndex = 36;
-			this.btnValueQ.Text = "0";
-			this.btnValueQ.UseVisualStyleBackColor = true;
-			this.btnValueQ.Click += new System.EventHandler(this.btnValueQ_Click);
+			this.btnPrimitiveRootBits.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.btnPrimitiveRootBits.Location = new System.Drawing.Point(671, 76);
+			this.btnPrimitiveRootBits.Name = "btnPrimitiveRootBits";
+			this.btnPrimitiveRootBits.Size = new System.Drawing.Size(42, 20);
+			this.btnPrimitiveRootBits.TabIndex = 36;
+			this.btnPrimitiveRootBits.Text = "0";
+			this.btnPrimitiveRootBits.UseVisualStyleBackColor = true;
+			this.btnPrimitiveRootBits.Click += new System.EventHandler(this.btnPrimitiveRootBits_Click);
 			// 
-			// btnValueP
+			// btnPrimeBits
 			// 
-			this.btnValueP.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnValueP.Location = new System.Drawing.Point(671, 50);
-			this.btnValueP.Name = "btnValueP";
-			this.btnValueP.Size = new System.Drawing.Size(42, 20);
-			this.btnValueP.TabIndex = 35;
-			this.btnValueP.Text = "0";
-			this.btnValueP.UseVisualStyleBackColor = true;
-			this.btnValueP.Click += new System.EventHandler(this.btnValueP_Click);
+			this.btnPrimeBits.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.btnPrimeBits.Location = new System.Drawing.Point(671, 50);
+			this.btnPrimeBits.Name = "btnPrimeBits";
+			this.btnPrimeBits.Size = new System.Drawing.Size(42, 20);
+			this.btnPrimeBits.TabIndex = 35;
+			this.btnPrimeBits.Text = "0";
+			this.btnPrimeBits.UseVisualStyleBackColor = true;
+			this.btnPrimeBits.Click += new System.EventHandler(this.btnPrimeBits_Click);
 			// 
 			// btnPrimitiveRoot
 			// 

@@ -53,10 +53,10 @@ namespace RsaDemo
                     BigNumber publicKey = root.Pow(secretKey, p);
                     txtPublicKey.Text = BaseConverter.ConvertBase(10, 16, publicKey.ToString());
 
-                    btnValueP.Text = p.BitCount().ToString();
-                    btnValueQ.Text = root.BitCount().ToString();
-                    btnValueV.Text = publicKey.BitCount().ToString();
-                    btnValueU.Text = secretKey.BitCount().ToString();
+                    btnPrimeBits.Text = p.BitCount().ToString();
+                    btnPrimitiveRootBits.Text = root.BitCount().ToString();
+                    btnPublicKeyBits.Text = publicKey.BitCount().ToString();
+                    btnSecretKeyBits.Text = secretKey.BitCount().ToString();
                 }
 			}
 			catch (Exception)

@@ -143,9 +143,9 @@ namespace RsaDemo
                 BigNumber publicKey = root.Pow(secretKey, p);
                 txtPublicKey.Text = BaseConverter.ConvertBase(10, 16, publicKey.ToString());
 
-                btnValueQ.Text = root.BitCount().ToString();
-                btnValueV.Text = publicKey.BitCount().ToString();
-                btnValueU.Text = secretKey.BitCount().ToString();
+                btnPrimitiveRootBits.Text = root.BitCount().ToString();
+                btnPublicKeyBits.Text = publicKey.BitCount().ToString();
+                btnSecretKeyBits.Text = secretKey.BitCount().ToString();
             }
             catch (Exception)
             {
@@ -215,7 +215,7 @@ namespace RsaDemo
             }
         }
 
-        private void btnValueP_Click(object sender, EventArgs e)
+        private void btnPrimeBits_Click(object sender, EventArgs e)
         {
             if (!IsValidInput(txtPrime.Text))
             {
@@ -228,10 +228,10 @@ namespace RsaDemo
                 return;
             }
             BigNumber p = new BigNumber(txtPrime.Text, 16);
-            btnValueP.Text = p.BitCount().ToString();
+            btnPrimeBits.Text = p.BitCount().ToString();
         }
 
-        private void btnValueQ_Click(object sender, EventArgs e)
+        private void btnPrimitiveRootBits_Click(object sender, EventArgs e)
         {
             if (!IsValidInput(txtPrimitiveRoot.Text))
             {
@@ -239,10 +239,10 @@ namespace RsaDemo
                 return;
             }
             BigNumber v = new BigNumber(txtPrimitiveRoot.Text, 16);
-            btnValueQ.Text = v.BitCount().ToString();
+            btnPrimitiveRootBits.Text = v.BitCount().ToString();
         }
 
-        private void btnValueV_Click(object sender, EventArgs e)
+        private void btnPublicKeyBits_Click(object sender, EventArgs e)
         {
             if (!IsValidInput(txtPublicKey.Text))
             {
@@ -250,10 +250,10 @@ namespace RsaDemo
                 return;
             }
             BigNumber v = new BigNumber(txtPublicKey.Text, 16);
-            btnValueV.Text = v.BitCount().ToString();
+            btnPublicKeyBits.Text = v.BitCount().ToString();
         }
 
-        private void btnValueU_Click(object sender, EventArgs e)
+        private void btnSecretKeyBits_Click(object sender, EventArgs e)
         {
             if (!IsValidInput(txtSecretKey.Text))
             {
@@ -261,7 +261,7 @@ namespace RsaDemo
                 return;
             }
             BigNumber v = new BigNumber(txtSecretKey.Text, 16);
-            btnValueU.Text = v.BitCount().ToString();
+            btnSecretKeyBits.Text = v.BitCount().ToString();
         }
 		#endregion
 	}

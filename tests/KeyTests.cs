@@ -10,7 +10,7 @@ namespace RsaDemo.Tests
 		public void GenerateMakesKeysOfTheBitLength()
 		{
 			Generate(64);
-			Assert.Equal("64", this["btnValueP"]);
+			Assert.Equal("64", this["btnPrimeBits"]);
 			Assert.Equal(Hex(this["txtPublicKey"]), BigInteger.ModPow(Hex(this["txtPrimitiveRoot"]), Hex(this["txtSecretKey"]), Hex(this["txtPrime"])));
 			Generate(8);
 			Assert.Equal("Key generation failed", this["txtMessage"]);
@@ -56,11 +56,11 @@ namespace RsaDemo.Tests
 			this["txtPrimitiveRoot"] = "1F";
 			this["txtPublicKey"] = "100";
 			this["txtSecretKey"] = "7";
-			Click("btnValueP");
-			Click("btnValueQ");
-			Click("btnValueV");
-			Click("btnValueU");
-			Assert.Equal(new[] { "16", "5", "9", "3" }, new[] { this["btnValueP"], this["btnValueQ"], this["btnValueV"], this["btnValueU"] });
+			Click("btnPrimeBits");
+			Click("btnPrimitiveRootBits");
+			Click("btnPublicKeyBits");
+			Click("btnSecretKeyBits");
+			Assert.Equal(new[] { "16", "5", "9", "3" }, new[] { this["btnPrimeBits"], this["btnPrimitiveRootBits"], this["btnPublicKeyBits"], this["btnSecretKeyBits"] });
 		}
 
 		[Fact]

@@ -52,10 +52,10 @@ namespace RsaDemo.Tests
 		public void SmallPrimesAreTestedByTheirValue()
 		{
 			this["txtPrime"] = "25";
-			Click("btnValueP");
-			Assert.Equal("6", this["btnValueP"]);
+			Click("btnPrimeBits");
+			Assert.Equal("6", this["btnPrimeBits"]);
 			this["txtPrime"] = "37";
-			Click("btnValueP");
+			Click("btnPrimeBits");
 			Assert.Equal("Key generation failed", this["txtMessage"]);
 		}
 	}
