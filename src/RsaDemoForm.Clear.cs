@@ -13,8 +13,8 @@ namespace RsaDemo
             txtPublicKey.Text = string.Empty;
             txtSecretKey.Text = string.Empty;
             txtSessionKey.Text = string.Empty;
-            txtU2.Text = string.Empty;
-            txtTemp.Text = string.Empty;
+            txtGamma.Text = string.Empty;
+            txtDelta.Text = string.Empty;
             txtDecrypted.Text = string.Empty;
             txtMessage.Text = string.Empty;
         }

@@ -27,10 +27,10 @@ namespace RsaDemo
 		private System.Windows.Forms.Label lblPrime;
 		private System.Windows.Forms.TextBox txtBitLength;
 		private System.Windows.Forms.GroupBox bxEncrypted;
-		private System.Windows.Forms.TextBox txtTemp;
+		private System.Windows.Forms.TextBox txtDelta;
 		private System.Windows.Forms.Label lblDelta;
-		private System.Windows.Forms.TextBox txtU2;
-		private System.Windows.Forms.Label lblgama;
+		private System.Windows.Forms.TextBox txtGamma;
+		private System.Windows.Forms.Label lblGamma;
 		private System.Windows.Forms.TextBox txtSessionKey;
 		private System.Windows.Forms.Label lblSessionKey;
 		private System.Windows.Forms.Button btnGenerate;
@@ -45,8 +45,8 @@ namespace RsaDemo
         private Button btnClearPublicKey;
         private Button btnClearPrimitiveRoot;
         private Button btnClearP;
-        private Button btnClearTemp;
-        private Button btnClearU2;
+        private Button btnClearDelta;
+        private Button btnClearGamma;
         private Button btnClearSessionKey;
         private Button btnClearDecrypted;
         private Button btnClearPlain;
@@ -93,13 +93,13 @@ namespace RsaDemo
 			this.lblPrime = new System.Windows.Forms.Label();
 			this.btnGenerate = new System.Windows.Forms.Button();
 			this.bxEncrypted = new System.Windows.Forms.GroupBox();
-			this.btnClearTemp = new System.Windows.Forms.Button();
-			this.btnClearU2 = new System.Windows.Forms.Button();
+			this.btnClearDelta = new System.Windows.Forms.Button();
+			this.btnClearGamma = new System.Windows.Forms.Button();
 			this.btnClearSessionKey = new System.Windows.Forms.Button();
-			this.txtTemp = new System.Windows.Forms.TextBox();
+			this.txtDelta = new System.Windows.Forms.TextBox();
 			this.lblDelta = new System.Windows.Forms.Label();
-			this.txtU2 = new System.Windows.Forms.TextBox();
-			this.lblgama = new System.Windows.Forms.Label();
+			this.txtGamma = new System.Windows.Forms.TextBox();
+			this.lblGamma = new System.Windows.Forms.Label();
 			this.txtSessionKey = new System.Windows.Forms.TextBox();
 			this.lblSessionKey = new System.Windows.Forms.Label();
 			this.bxDecrypted = new System.Windows.Forms.GroupBox();
@@ -364,13 +364,13 @@ namespace RsaDemo
 			// 
 			// bxEncrypted
 			// 
-			this.bxEncrypted.Controls.Add(this.btnClearTemp);
-			this.bxEncrypted.Controls.Add(this.btnClearU2);
+			this.bxEncrypted.Controls.Add(this.btnClearDelta);
+			this.bxEncrypted.Controls.Add(this.btnClearGamma);
 			this.bxEncrypted.Controls.Add(this.btnClearSessionKey);
-			this.bxEncrypted.Controls.Add(this.txtTemp);
+			this.bxEncrypted.Controls.Add(this.txtDelta);
 			this.bxEncrypted.Controls.Add(this.lblDelta);
-			this.bxEncrypted.Controls.Add(this.txtU2);
-			this.bxEncrypted.Controls.Add(this.lblgama);
+			this.bxEncrypted.Controls.Add(this.txtGamma);
+			this.bxEncrypted.Controls.Add(this.lblGamma);
 			this.bxEncrypted.Controls.Add(this.txtSessionKey);
 			this.bxEncrypted.Controls.Add(this.lblSessionKey);
 			this.bxEncrypted.Location = new System.Drawing.Point(17, 75);
@@ -379,25 +379,25 @@ namespace RsaDemo
 			this.bxEncrypted.TabIndex = 11;
 			this.bxEncrypted.TabStop = false;
 			// 
-			// btnClearTemp
+			// btnClearDelta
 			// 
-			this.btnClearTemp.Location = new System.Drawing.Point(687, 71);
-			this.btnClearTemp.Name = "btnClearTemp";
-			this.btnClearTemp.Size = new System.Drawing.Size(26, 20);
-			this.btnClearTemp.TabIndex = 20;
-			this.btnClearTemp.Text = "X";
-			this.btnClearTemp.UseVisualStyleBackColor = true;
-			this.btnClearTemp.Click += new System.EventHandler(this.btnClearTemp_Click);
+			this.btnClearDelta.Location = new System.Drawing.Point(687, 71);
+			this.btnClearDelta.Name = "btnClearDelta";
+			this.btnClearDelta.Size = new System.Drawing.Size(26, 20);
+			this.btnClearDelta.TabIndex = 20;
+			this.btnClearDelta.Text = "X";
+			this.btnClearDelta.UseVisualStyleBackColor = true;
+			this.btnClearDelta.Click += new System.EventHandler(this.btnClearDelta_Click);
 			// 
-			// btnClearU2
+			// btnClearGamma
 			// 
-			this.btnClearU2.Location = new System.Drawing.Point(687, 45);
-			this.btnClearU2.Name = "btnClearU2";
-			this.btnClearU2.Size = new System.Drawing.Size(26, 20);
-			this.btnClearU2.TabIndex = 19;
-			this.btnClearU2.Text = "X";
-			this.btnClearU2.UseVisualStyleBackColor = true;
-			this.btnClearU2.Click += new System.EventHandler(this.btnClearU2_Click);
+			this.btnClearGamma.Location = new System.Drawing.Point(687, 45);
+			this.btnClearGamma.Name = "btnClearGamma";
+			this.btnClearGamma.Size = new System.Drawing.Size(26, 20);
+			this.btnClearGamma.TabIndex = 19;
+			this.btnClearGamma.Text = "X";
+			this.btnClearGamma.UseVisualStyleBackColor = true;
+			this.btnClearGamma.Click += new System.EventHandler(this.btnClearGamma_Click);
 			// 
 			// btnClearSessionKey
 			// 
@@ -409,12 +409,12 @@ namespace RsaDemo
 			this.btnClearSessionKey.UseVisualStyleBackColor = true;
 			this.btnClearSessionKey.Click += new System.EventHandler(this.btnClearSessionKey_Click);
 			// 
-			// txtTemp
+			// txtDelta
 			// 
-			this.txtTemp.Location = new System.Drawing.Point(34, 72);
-			this.txtTemp.Name = "txtTemp";
-			this.txtTemp.Size = new System.Drawing.Size(647, 20);
-			this.txtTemp.TabIndex = 15;
+			this.txtDelta.Location = new System.Drawing.Point(34, 72);
+			this.txtDelta.Name = "txtDelta";
+			this.txtDelta.Size = new System.Drawing.Size(647, 20);
+			this.txtDelta.TabIndex = 15;
 			// 
 			// lblDelta
 			// 
@@ -425,21 +425,21 @@ namespace RsaDemo
 			this.lblDelta.TabIndex = 14;
 			this.lblDelta.Text = "δ";
 			// 
-			// txtU2
+			// txtGamma
 			// 
-			this.txtU2.Location = new System.Drawing.Point(34, 45);
-			this.txtU2.Name = "txtU2";
-			this.txtU2.Size = new System.Drawing.Size(647, 20);
-			this.txtU2.TabIndex = 13;
+			this.txtGamma.Location = new System.Drawing.Point(34, 45);
+			this.txtGamma.Name = "txtGamma";
+			this.txtGamma.Size = new System.Drawing.Size(647, 20);
+			this.txtGamma.TabIndex = 13;
 			// 
-			// lblgama
+			// lblGamma
 			// 
-			this.lblgama.AutoSize = true;
-			this.lblgama.Location = new System.Drawing.Point(14, 49);
-			this.lblgama.Name = "lblgama";
-			this.lblgama.Size = new System.Drawing.Size(14, 13);
-			this.lblgama.TabIndex = 12;
-			this.lblgama.Text = "γ";
+			this.lblGamma.AutoSize = true;
+			this.lblGamma.Location = new System.Drawing.Point(14, 49);
+			this.lblGamma.Name = "lblGamma";
+			this.lblGamma.Size = new System.Drawing.Size(14, 13);
+			this.lblGamma.TabIndex = 12;
+			this.lblGamma.Text = "γ";
 			// 
 			// txtSessionKey
 			// 

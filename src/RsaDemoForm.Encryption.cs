@@ -147,8 +147,8 @@ namespace RsaDemo
                     BigNumber cipher2 = plain * publicKey.Pow(sessionKey, p) % p;
 
                     txtSessionKey.Text = BaseConverter.ConvertBase(10, 16, sessionKey.ToString());
-                    txtU2.Text = BaseConverter.ConvertBase(10, 16, cipher1.ToString());
-                    txtTemp.Text = BaseConverter.ConvertBase(10, 16, cipher2.ToString());
+                    txtGamma.Text = BaseConverter.ConvertBase(10, 16, cipher1.ToString());
+                    txtDelta.Text = BaseConverter.ConvertBase(10, 16, cipher2.ToString());
                 }
                 else 
                 {
@@ -181,12 +181,12 @@ namespace RsaDemo
                     txtMessage.Text = "Key generation incomplete";
                     return;
                 }
-                if (!IsValidInput(txtU2.Text))
+                if (!IsValidInput(txtGamma.Text))
                 {
                     txtMessage.Text = "Key generation incomplete";
                     return;
                 }
-                if (!IsValidInput(txtTemp.Text))
+                if (!IsValidInput(txtDelta.Text))
                 {
                     txtMessage.Text = "Key generation incomplete";
                     return;
@@ -199,8 +199,8 @@ namespace RsaDemo
                 BigNumber p = new BigNumber(txtPrime.Text, 16);
                 BigNumber secretKey = new BigNumber(txtSecretKey.Text, 16);
 
-                BigNumber sessionalKey = new BigNumber(txtU2.Text, 16);
-                BigNumber cipher = new BigNumber(txtTemp.Text, 16);
+                BigNumber sessionalKey = new BigNumber(txtGamma.Text, 16);
+                BigNumber cipher = new BigNumber(txtDelta.Text, 16);
 
                 BigNumber exponent = p - 1 - secretKey;
                 BigNumber factor = sessionalKey.Pow(exponent, p);

@@ -93,14 +93,14 @@ namespace RsaDemo
             txtSessionKey.Text = string.Empty;
         }
 
-        private void btnClearU2_Click(object sender, EventArgs e)
+        private void btnClearGamma_Click(object sender, EventArgs e)
         {
-            txtU2.Text = string.Empty;
+            txtGamma.Text = string.Empty;
         }
 
-        private void btnClearTemp_Click(object sender, EventArgs e)
+        private void btnClearDelta_Click(object sender, EventArgs e)
         {
-            txtTemp.Text = string.Empty;
+            txtDelta.Text = string.Empty;
         }
 
         private void btnClearDecrypted_Click(object sender, EventArgs e)

@@ -23,8 +23,8 @@ namespace RsaDemo.Tests
 			this["txtPlainMessage"] = "HELLO";
 			Click("btnEncrypt");
 			Assert.Equal("", this["txtMessage"]);
-			Assert.NotEqual("", this["txtTemp"]);
-			Assert.Equal(Hex(this["txtU2"]), BigInteger.ModPow(Hex(this["txtPrimitiveRoot"]), Hex(this["txtSessionKey"]), Hex(this["txtPrime"])));
+			Assert.NotEqual("", this["txtDelta"]);
+			Assert.Equal(Hex(this["txtGamma"]), BigInteger.ModPow(Hex(this["txtPrimitiveRoot"]), Hex(this["txtSessionKey"]), Hex(this["txtPrime"])));
 			this["txtPlainMessage"] = "";
 			Click("btnEncrypt");
 			Assert.Equal("Key generation incomplete", this["txtMessage"]);
@@ -43,7 +43,7 @@ namespace RsaDemo.Tests
 			Click("btnDecrypt");
 			Assert.Equal("", this["txtMessage"]);
 			Assert.Equal("HELLO", this["txtDecrypted"]);
-			Click("btnClearU2");
+			Click("btnClearGamma");
 			Click("btnDecrypt");
 			Assert.Equal("Key generation incomplete", this["txtMessage"]);
 		}
