@@ -21,14 +21,12 @@ namespace RsaDemo
 		/// <summary>
 		/// method that tests the primality of n by trial division
 		/// </summary>
-		public int SmallestFactor(int n)
+		public int TrialDivision(int n)
 		{
 			int i; 
 			for (i = 2; i < n; i++)
 			{
-				// give remainder of n/i
-				int m= n % i;
-				if (m == 0)
+				if (n % i == 0)
 				{
 					// n is not prime
 					return 1;
@@ -51,8 +49,7 @@ namespace RsaDemo
 				// numbers below 100 are tested by trial division
 				if (p < 100)
 				{
-					int factor = SmallestFactor(int.Parse(p.ToString()));
-					if (factor != 0)
+					if (TrialDivision(int.Parse(p.ToString())) != 0)
 					{
 						return false;
 					}
@@ -62,10 +59,10 @@ namespace RsaDemo
 				BigNumber pMinus1 = p - 1;
 				BigNumber q = pMinus1 / 2;
 
-				Random Rnd = new Random();
+				Random rnd = new Random();
 
 				BigNumber t = new BigNumber();
-				t.SetBits(q.BitCount() - 3, Rnd);
+				t.SetBits(q.BitCount() - 3, rnd);
 				// flag = t^((p - 1) / 2) mod p
 				BigNumber flag = t.Pow(q, p);
 
@@ -110,7 +107,7 @@ namespace RsaDemo
 		/// </summary>
 		private void ShowMessageBox(string title, string message, MessageBoxIcon icon)
 		{
-			DialogResult dr = MessageBox.Show(message, title, MessageBoxButtons.OK, icon);
+			MessageBox.Show(message, title, MessageBoxButtons.OK, icon);
 		}
 
 		/// <summary>
