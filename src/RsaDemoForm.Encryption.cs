@@ -21,12 +21,11 @@ namespace RsaDemo
 			{
                 Random rnd = new CryptoRandom();
 
-                int Prime = int.Parse(txtBitLength.Text);
+                int bits = int.Parse(txtBitLength.Text);
 
-                if (Prime < 16 || Prime > 1024)
+                if (bits < 16 || bits > 1024)
                 {
-                    // if p < 16 or p > 1024 then..
-                    // Keys Generation FAILED
+                    // the bit length must lie between 16 and 1024
                     txtMessage.Text = "Key generation failed";
                     txtBitLength.Text = string.Empty;
                     return;
@@ -35,18 +34,18 @@ namespace RsaDemo
                 {
                     ClearInputs();
 
-                    BigNumber p = BigNumber.GenPseudoPrime(Prime, 5, rnd);
+                    BigNumber p = BigNumber.GenPseudoPrime(bits, 5, rnd);
 
                     txtPrime.Text = BaseConverter.ConvertBase(10, 16, p.ToString());
 
-                    int q = p.BitCount() - 2;
+                    int keyBits = p.BitCount() - 2;
 
                     // generate primitive root
-                    BigNumber root = BigNumber.GenPseudoPrime(q, 5, rnd);
+                    BigNumber root = BigNumber.GenPseudoPrime(keyBits, 5, rnd);
                     txtPrimitiveRoot.Text = BaseConverter.ConvertBase(10, 16, root.ToString());
 
                     // generate secret key
-                    BigNumber secretKey = BigNumber.GenPseudoPrime(q, 5, rnd);
+                    BigNumber secretKey = BigNumber.GenPseudoPrime(keyBits, 5, rnd);
                     txtSecretKey.Text = BaseConverter.ConvertBase(10, 16, secretKey.ToString());
 
                     // public key = root^secretKey mod p
@@ -110,7 +109,7 @@ namespace RsaDemo
 				BigNumber publicKey = new BigNumber(txtPublicKey.Text, 16);
 				BigNumber secretKey = new BigNumber(txtSecretKey.Text, 16);
 				
-				BigNumber Temp = root.Pow(secretKey, p);
+				BigNumber expectedPublicKey = root.Pow(secretKey, p);
 
 				if (length < 16 || length > 1024)
 				{
@@ -122,7 +121,7 @@ namespace RsaDemo
 					txtMessage.Text = "Key generation incomplete";
 					return;
 				}
-				if(txtPublicKey.Text != BaseConverter.ConvertBase(10, 16, Temp.ToString())) 
+				if(txtPublicKey.Text != BaseConverter.ConvertBase(10, 16, expectedPublicKey.ToString())) 
 				{
 					txtMessage.Text = "Key generation incomplete";
 					return;
@@ -136,9 +135,7 @@ namespace RsaDemo
                 
                 BigNumber plain = new BigNumber(text, 16);
                 // the message must be smaller than p
-                BigNumber test = plain % p;
-
-                if (test == plain)
+                if (plain % p == plain)
                 {
                     Random rnd = new CryptoRandom();
                     int sessionBits = p.BitCount() - 2;
@@ -199,12 +196,12 @@ namespace RsaDemo
                 BigNumber p = new BigNumber(txtPrime.Text, 16);
                 BigNumber secretKey = new BigNumber(txtSecretKey.Text, 16);
 
-                BigNumber sessionalKey = new BigNumber(txtGamma.Text, 16);
-                BigNumber cipher = new BigNumber(txtDelta.Text, 16);
+                BigNumber cipher1 = new BigNumber(txtGamma.Text, 16);
+                BigNumber cipher2 = new BigNumber(txtDelta.Text, 16);
 
                 BigNumber exponent = p - 1 - secretKey;
-                BigNumber factor = sessionalKey.Pow(exponent, p);
-                BigNumber plain = factor * cipher % p;
+                BigNumber factor = cipher1.Pow(exponent, p);
+                BigNumber plain = factor * cipher2 % p;
 
                 string text = DecodeText(BaseConverter.ConvertBase(10, 16, plain.ToString()));
 
@@ -230,7 +227,7 @@ namespace RsaDemo
         }
 		#endregion
 
-		#region the main Calculator class
+		#region input checks
 
         /// <summary>
         /// checks that the text holds only hexadecimal digits
@@ -277,21 +274,17 @@ namespace RsaDemo
 
         public void OnNumericKeyPress(Object sender, KeyPressEventArgs e)
         {
-            if ((Char.IsDigit(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == 8) == false)
+            if ((Char.IsDigit(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == (char)Keys.Back) == false)
             {
                 e.Handled = true;
                 // beep sound
                 SystemSounds.Beep.Play();
             }
 
-            char ch = e.KeyChar;
-            if (ch == '.')
+            if (e.KeyChar == '.')
             {
-                var index = ((Control)sender).Text;
-                int index2ndPoint = index.IndexOf('.', 0);
-                int index2ndPoint2 = -1;
                 // a point is already there
-                if (index2ndPoint != index2ndPoint2)
+                if (((Control)sender).Text.IndexOf('.') != -1)
                     e.Handled = true;
             }
         }

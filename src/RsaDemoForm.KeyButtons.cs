@@ -112,7 +112,7 @@ namespace RsaDemo
         {
             try
             {
-                Random Rnd = new CryptoRandom();
+                Random rnd = new CryptoRandom();
                 int bits = int.Parse(txtBitLength.Text);
                 if (bits < 16 || bits > 1024)
                 {
@@ -132,12 +132,12 @@ namespace RsaDemo
                 }
 
                 BigNumber p = new BigNumber(txtPrime.Text, 16);
-                int t = p.BitCount() - 2;
+                int keyBits = p.BitCount() - 2;
 
-                BigNumber root = BigNumber.GenPseudoPrime(t, 5, Rnd);
+                BigNumber root = BigNumber.GenPseudoPrime(keyBits, 5, rnd);
                 txtPrimitiveRoot.Text = BaseConverter.ConvertBase(10, 16, root.ToString());
 
-                BigNumber secretKey = BigNumber.GenPseudoPrime(t, 5, Rnd);
+                BigNumber secretKey = BigNumber.GenPseudoPrime(keyBits, 5, rnd);
                 txtSecretKey.Text = BaseConverter.ConvertBase(10, 16, secretKey.ToString());
 
                 BigNumber publicKey = root.Pow(secretKey, p);
