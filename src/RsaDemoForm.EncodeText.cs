@@ -14,9 +14,7 @@ namespace RsaDemo
 			string result = string.Empty;			
 			foreach (char c in text)
 			{
-				var symbol = c;
-				int code = symbol;
-				result += string.Format("{0:X2}", Convert.ToUInt32(code.ToString()));
+				result += string.Format("{0:X2}", (int)c);
 			}
 			return result;
 		}

@@ -10,36 +10,32 @@ namespace RsaDemo
         /// <summary>
         /// method that converts hex to ASCII String
         /// </summary>
-        public string DecodeText(string encrypted)
+        public string DecodeText(string hex)
         {
             string decryptedText = string.Empty;
-            while (encrypted.Length > 0)
+            while (hex.Length > 0)
             {
-                decryptedText += Convert.ToChar(Convert.ToUInt32(encrypted.Substring(0, 2), 16)).ToString();
-                encrypted = encrypted.Substring(2, encrypted.Length - 2);
+                decryptedText += Convert.ToChar(Convert.ToUInt32(hex.Substring(0, 2), 16)).ToString();
+                hex = hex.Substring(2, hex.Length - 2);
             }
             return decryptedText;
         }
 
         private void UserInput_Keypress(object sender, KeyPressEventArgs e)
         {
-            Int32 length = txtPrime.Text.Length;
-            Int32 length2 = EncodeText(txtPlainMessage.Text).Length;
-            if ((length2 < length || e.KeyChar == '.' || e.KeyChar == 8) == false)
+            int primeDigits = txtPrime.Text.Length;
+            int messageDigits = EncodeText(txtPlainMessage.Text).Length;
+            if ((messageDigits < primeDigits || e.KeyChar == '.' || e.KeyChar == (char)Keys.Back) == false)
             {
                 e.Handled = true;
                 // beep sound
                 SystemSounds.Beep.Play();
             }
 
-            char ch = e.KeyChar;
-            if (ch == '.')
+            if (e.KeyChar == '.')
             {
-                var index = ((Control)sender).Text;
-                int index2ndPoint = index.IndexOf('.', 0);
-                int index2ndPoint2 = -1;
                 // a point is already there
-                if (index2ndPoint != index2ndPoint2)
+                if (((Control)sender).Text.IndexOf('.') != -1)
                     e.Handled = true;
             }
         }
