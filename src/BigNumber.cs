@@ -4,7 +4,7 @@ using System.Numerics;
 namespace RsaDemo
 {
 	/// <summary>
-	/// large integer of the key jobs, backed by System.Numerics.BigInteger
+	/// large integer for the key and cipher arithmetic, backed by System.Numerics.BigInteger
 	/// </summary>
 	public class BigNumber
 	{
