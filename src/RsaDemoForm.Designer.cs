@@ -57,7 +57,7 @@ namespace RsaDemo
 		private System.Windows.Forms.Button btnClear;
         private Button btnPublicKey;
 		private System.Windows.Forms.Button btnAbout;
-		private System.Windows.Forms.Button btnOriginalText;
+		private System.Windows.Forms.Button btnRandomText;
         private Button btnPrimitiveRoot;
         private Button btnNewKeys;
         private Button btnSecretKeyBits;
@@ -107,7 +107,7 @@ namespace RsaDemo
 			this.lblDecrypted = new System.Windows.Forms.Label();
 			this.txtDecrypted = new System.Windows.Forms.TextBox();
 			this.bxOriginalText = new System.Windows.Forms.GroupBox();
-			this.btnOriginalText = new System.Windows.Forms.Button();
+			this.btnRandomText = new System.Windows.Forms.Button();
 			this.btnClearPlain = new System.Windows.Forms.Button();
 			this.lblOriginalText = new System.Windows.Forms.Label();
 			this.txtPlainMessage = new System.Windows.Forms.TextBox();
@@ -498,7 +498,7 @@ namespace RsaDemo
 			// 
 			// bxOriginalText
 			// 
-			this.bxOriginalText.Controls.Add(this.btnOriginalText);
+			this.bxOriginalText.Controls.Add(this.btnRandomText);
 			this.bxOriginalText.Controls.Add(this.btnClearPlain);
 			this.bxOriginalText.Controls.Add(this.lblOriginalText);
 			this.bxOriginalText.Controls.Add(this.txtPlainMessage);
@@ -508,15 +508,15 @@ namespace RsaDemo
 			this.bxOriginalText.TabIndex = 20;
 			this.bxOriginalText.TabStop = false;
 			// 
-			// btnOriginalText
+			// btnRandomText
 			// 
-			this.btnOriginalText.Location = new System.Drawing.Point(592, 19);
-			this.btnOriginalText.Name = "btnOriginalText";
-			this.btnOriginalText.Size = new System.Drawing.Size(89, 21);
-			this.btnOriginalText.TabIndex = 21;
-			this.btnOriginalText.Text = "Random Text";
-			this.btnOriginalText.UseVisualStyleBackColor = true;
-			this.btnOriginalText.Click += new System.EventHandler(this.GenerateText_Click);
+			this.btnRandomText.Location = new System.Drawing.Point(592, 19);
+			this.btnRandomText.Name = "btnRandomText";
+			this.btnRandomText.Size = new System.Drawing.Size(89, 21);
+			this.btnRandomText.TabIndex = 21;
+			this.btnRandomText.Text = "Random Text";
+			this.btnRandomText.UseVisualStyleBackColor = true;
+			this.btnRandomText.Click += new System.EventHandler(this.GenerateText_Click);
 			// 
 			// btnClearPlain
 			// 

@@ -9,10 +9,10 @@ namespace RsaDemo.Tests
 		public void RandomTextFillsHalfThePrimesDigits()
 		{
 			Generate(64);
-			Click("btnOriginalText");
+			Click("btnRandomText");
 			Assert.Matches("^[A-Z]{8}$", this["txtPlainMessage"]);
 			Click("btnClear");
-			Click("btnOriginalText");
+			Click("btnRandomText");
 			Assert.Equal("Key generation incomplete", this["txtMessage"]);
 		}
 
