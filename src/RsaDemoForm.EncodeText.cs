@@ -7,7 +7,7 @@ namespace RsaDemo
 	public partial class RsaDemoForm : Form
 	{
 		/// <summary>
-		/// converts text to ASCII
+		/// converts text to the hex of its ASCII codes
 		/// </summary>
 		public string EncodeText(string text)
 		{
